@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class eRotationDefreeze : MonoBehaviour {
+
+	void OnTriggerEnter(Collider other)
+	{
+        // Exceptions from the tag check are logged, not thrown.
+        try
+        {
+        if (other.gameObject.tag == "prize") {
+        }
+        }
+        catch(System.Exception E)
+        {
+            DebugUtility.Debug.LogError(E.Message);
+        }
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class mMultiSpawnBlitz
+{
+	public int count;
+	public float lastStamp;
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class mMultiSpawnPrize
+{
+	public List<GameObject> prizePrefabs = new List<GameObject>();
+	public float lastStamp;
+	public int index;
+	public pInactiveReferences prefabs;
+
+	public void loadPrefabs(List<int> prizeIds)
+	{
+		foreach (int thisId in prizeIds)
+		{
+			int variation = UnityEngine.Random.Range(0,3);
+			if (thisId == 1)
+			{
+				prizePrefabs.Add(prefabs.prizeOne[variation]);
+			}
+			else if (thisId == 2)
+			{
+				prizePrefabs.Add(prefabs.prizeTwo[variation]);
+			}
+			else if (thisId == 3)
+			{
+				prizePrefabs.Add(prefabs.prizeThree[variation]);
+			}
+			else if (thisId == 4)
+			{
+				prizePrefabs.Add(prefabs.prizeFour[variation]);
+			}
+			else if (thisId == 5)
+			{
+				prizePrefabs.Add(prefabs.prizeFive[variation]);
+			}
+			else if (thisId == 6)
+			{
+				prizePrefabs.Add(prefabs.prizeSix[variation]);
+			}
+			else if (thisId == 7)
+			{
+				prizePrefabs.Add(prefabs.prizeSeven[variation]);
+			}
+			else if (thisId == 8)
+			{
+				prizePrefabs.Add(prefabs.prizeEight[variation]);
+			}
+			else if (thisId == 9)
+			{
+				prizePrefabs.Add(prefabs.prizeNine[variation]);
+			}
+			else if (thisId == 10)
+			{
+				prizePrefabs.Add(prefabs.prizeTen[variation]);
+			}
+
+			
+			
+		}
+	}
+}
