@@ -373,6 +373,7 @@ public static class cShop{
 		
 		foreach(var t in refs.tabTitles)
 		{
+			t.GetComponent<UISprite>().spriteName = title;
 		}
 	}
 	

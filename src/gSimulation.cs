@@ -226,7 +226,7 @@ public static class gSimulation
 
     public enum Platform
     {
-        iOS,
+        IOS,
         Google,
         Amazon,
         WP8,

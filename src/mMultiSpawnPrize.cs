@@ -7,7 +7,7 @@ public class mMultiSpawnPrize
 	public List<GameObject> prizePrefabs = new List<GameObject>();
 	public float lastStamp;
 	public int index;
-	public pInactiveReferences prefabs;
+	public pInactiveReferences prefabs = cSpawner.coinRefData;
 
 	public void loadPrefabs(List<int> prizeIds)
 	{

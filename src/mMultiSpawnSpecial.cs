@@ -6,7 +6,7 @@ public class mMultiSpawnSpecial
 	public List<int> coinIds;
 	public float lastStamp;
 	public int index;
-	public pInactiveReferences prefabs;
+	public pInactiveReferences prefabs = cSpawner.coinRefData;
 
 	public GameObject GetPrefab(int id)
 	{

@@ -1,0 +1,18 @@
+namespace DebugUtility
+{
+	/// <summary>
+	/// The game's log calls, handed on to Unity's log.
+	/// </summary>
+	public static class Debug
+	{
+		public static void Log(object message)
+		{
+			UnityEngine.Debug.Log(message);
+		}
+
+		public static void LogError(object message)
+		{
+			UnityEngine.Debug.LogError(message);
+		}
+	}
+}

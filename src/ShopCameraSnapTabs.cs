@@ -1,0 +1,9 @@
+public enum ShopCameraSnapTabs
+{
+	none = -1,
+	coins,
+	bucks,
+	potions,
+	tokens,
+	goldBars
+}

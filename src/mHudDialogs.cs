@@ -1,0 +1,13 @@
+public class mHudDialogs
+{
+	public enum DialogId
+	{
+		none,
+		zombie,
+		network,
+		enableIOSPayments,
+		googleLoginError,
+		error,
+		menu
+	}
+}

@@ -1,0 +1,4 @@
+public class mUpgradeKarma
+{
+	public float value1;
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class pOriginalPrizeState : MonoBehaviour
+{
+	public Quaternion originalRotation;
+
+	void Awake()
+	{
+		originalRotation = transform.rotation;
+	}
+}
