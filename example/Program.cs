@@ -9,7 +9,7 @@ using UnityEngine;
 /// scene, starts DozerGame, plays the player's input that the job names, and prints what the scene
 /// then shows. See README.md for the jobs and their options.
 /// </summary>
-class Program
+public class Program
 {
 	static List<string> options;
 
@@ -24,6 +24,8 @@ class Program
 		Scene.Build();
 		Engine.Step(Engine.frameTime);
 		Console.WriteLine("started: session " + cMasterPrefs.Instance.SessionNumber + ", store " + MSShopManager.initializedFor);
+		if (MSShopManager.initializedIds != null)
+			Console.WriteLine("product ids: " + MSShopManager.initializedIds.Length + ", with the amazon prefix " + MSShopManager.initializedIds.Count(id => id.StartsWith("com.lorrevex.soda.dozer.coin.pusher.amazon.")));
 		switch (job)
 		{
 			case "start": Start(); break;
@@ -112,49 +114,39 @@ class Program
 		cTable.StartPigmyAmbush();
 		cHudDialogs.ShowZombieDialog();
 		Console.WriteLine("ambush " + cTable.pigmyAmbush + ", zombie dialog asked for: shown " + cHudDialogs.currentDialogId + ", held back " + cTable.quedDlgs.Count);
-		Recoil[] meshes = { new Recoil("umbrella L", Scene.refs.pigmyMeshLeft), new Recoil("umbrella R", Scene.refs.pigmyMeshRight), new Recoil("coin L", Scene.refs.cannonLeftMesh), new Recoil("coin R", Scene.refs.cannonRightMesh) };
-		List<string> shots = new List<string>();
-		for (int frame = 0; frame < 1000; frame++)
-		{
-			Engine.Step(Engine.frameTime);
-			foreach (Recoil mesh in meshes)
-				if (mesh.Fired())
-					shots.Add(mesh.name);
-		}
+		List<string> shots = VolleyShots(20f);
 		Console.WriteLine("shots in order: " + string.Join(", ", shots));
-		foreach (Recoil mesh in meshes)
-			Console.WriteLine(mesh.name + ": " + mesh.count);
+		Console.WriteLine("per side: " + string.Join(", ", shots.GroupBy(s => s).Select(g => g.Key + " x" + g.Count())));
 		Console.WriteLine("sounds: " + string.Join(", ", AudioSource.played.GroupBy(s => s).Select(g => g.Key + " x" + g.Count())));
 		Console.WriteLine("vibrations: " + Handheld.vibrations);
 		Console.WriteLine("ambush at the end " + cTable.pigmyAmbush + "; dialog " + cHudDialogs.currentDialogId + "; umbrellas left " + PigmeUmbrella.umbrellaRemaining + ", coins left " + PigmeUmbrella.coinsLeft);
+		Console.WriteLine("idle effect active " + PigmeUmbrella.isActivated);
 		Console.WriteLine("base lemons: left " + Shown(Scene.refs.leftLemon) + " scale " + Scene.refs.leftLemon.transform.localScale + ", right " + Shown(Scene.refs.rightLemon) + " scale " + Scene.refs.rightLemon.transform.localScale);
 	}
 
-	// A recoil moves the mesh off its place for 0.05 s: each move away counts one shot.
-	class Recoil
+	// Each shot plays its sound and recoils its side's pigmy, which is put back 0.05 s later.
+	public static List<string> VolleyShots(float seconds)
 	{
-		public string name;
-		public int count;
-		GameObject mesh;
-		Vector3 home;
-		bool away;
-
-		public Recoil(string name, GameObject mesh)
+		GameObject[] pigmies = { Scene.refs.pigmyMeshLeft, Scene.refs.pigmyMeshRight };
+		Vector3[] home = { pigmies[0].transform.localPosition, pigmies[1].transform.localPosition };
+		bool[] away = new bool[2];
+		List<string> shots = new List<string>();
+		int heard = AudioSource.played.Count;
+		for (float t = 0; t < seconds; t += Engine.frameTime)
 		{
-			this.name = name;
-			this.mesh = mesh;
-			home = mesh.transform.localPosition;
+			Engine.Step(Engine.frameTime);
+			string side = "?";
+			for (int i = 0; i < 2; i++)
+			{
+				bool now = (pigmies[i].transform.localPosition - home[i]).magnitude > 0.01f;
+				if (now && !away[i])
+					side = i == 0 ? "L" : "R";
+				away[i] = now;
+			}
+			for (; heard < AudioSource.played.Count; heard++)
+				shots.Add((AudioSource.played[heard] == cAudio.Sound.CannonCoinShoot.ToString() ? "coin " : "umbrella ") + side);
 		}
-
-		public bool Fired()
-		{
-			bool now = (mesh.transform.localPosition - home).magnitude > 0.01f;
-			bool fired = now && !away;
-			away = now;
-			if (fired)
-				count++;
-			return fired;
-		}
+		return shots;
 	}
 
 	static void Shop()
@@ -310,6 +302,7 @@ class Program
 			alphas.Add(material.color.a.ToString("F2"));
 		}
 		Scene.tapHere.SetActive(false);
+		Engine.Step(Engine.frameTime);
 		Console.WriteLine("tap hint alpha every 0.25 s: " + string.Join(" ", alphas) + "; hidden, tween left " + (Scene.tapHere.GetComponent<iTween>() != null));
 
 		mMultiSpawnPrize prizes = new mMultiSpawnPrize();

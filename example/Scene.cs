@@ -91,8 +91,9 @@ public static class Scene
 		refs.cannonLeftMax = Go("CannonLeftMax", table.transform, -2, 0, 1);
 		refs.cannonRightMax = Go("CannonRightMax", table.transform, 2, 0, 1);
 		refs.cannonMid = Go("CannonMid", table.transform, 0, 0, 1);
-		refs.cannonLeftMesh = Go("CannonLeftMesh", table.transform, -4, 1, -10);
-		refs.cannonRightMesh = Go("CannonRightMesh", table.transform, 4, 1, -10);
+		// The pigmies are the cannons: a coin's recoil is undone with the pigmy's.
+		refs.cannonLeftMesh = refs.pigmyMeshLeft;
+		refs.cannonRightMesh = refs.pigmyMeshRight;
 		refs.cannonCoinFireEffect = Prefab("CannonCoinFire", typeof(eCannonHit));
 		refs.coinSmall = Prefab("CoinSmall", typeof(Rigidbody), typeof(MeshCollider));
 		refs.coinTypeBonus = Prefab("CoinBonus");

@@ -10,7 +10,7 @@ public class mMultiSpawnSpecial
 
 	public GameObject GetPrefab(int id)
 	{
-		if (id == 1)
+		if (id == 0)
 		{
 			return prefabs.coinSmall;
 		}

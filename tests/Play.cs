@@ -10,6 +10,17 @@ using Xunit;
 /// </summary>
 public static class Play
 {
+	public static bool IsWeekend
+	{
+		get { return System.DateTime.Now.DayOfWeek == System.DayOfWeek.Saturday || System.DateTime.Now.DayOfWeek == System.DayOfWeek.Sunday; }
+	}
+
+	public static void OpenEventSale()
+	{
+		cEventsManager.eventSaleStart = System.DateTime.Now.AddHours(-1);
+		cEventsManager.eventSaleEnd = System.DateTime.Now.AddHours(1);
+	}
+
 	public static cMasterPrefs NewGame(System.Action<cMasterPrefs> saved = null, string folder = null)
 	{
 		Application.persistentDataPath = folder ?? Directory.CreateTempSubdirectory("dozer-test").FullName;
@@ -20,6 +31,13 @@ public static class Play
 		cTable.quedDlgs.Clear();
 		cHudDialogs.currentDialogId = mHudDialogs.DialogId.none;
 		cUI.activeId = cUI.UI.mainMenu;
+		gSimulation.platform = gSimulation.Platform.Google;
+		gSimulation.bundleItemsInBuyQueue = null;
+		cSaleSettings.isWeekendSale = 1;
+		cEventsManager.eventSaleStart = cEventsManager.eventSaleEnd = System.DateTime.MinValue;
+		cShop.isFreeShopRedirect = false;
+		MSShopManager.networkAvailable = MSShopManager.purchasesEnabled = true;
+		MSShopManager.userCancels = false;
 		MSShopManager.purchaseSuccessListeners = null;
 		MSShopManager.purchaseFailedListeners = null;
 		MSShopManager.purchaseCanceledListeners = null;
