@@ -87,7 +87,7 @@ public class Program
 		if (Option("--answer") != null)
 		{
 			cHud.RateUsAnswered(Option("--answer"));
-			Console.WriteLine("answered \"" + cMasterPrefs.Instance.AppReviewed + "\" at session " + cMasterPrefs.Instance.RateUsSessionNumber + "; fairy " + Shown(cHudObject("RateUsFairy")));
+			Console.WriteLine("saved answer \"" + cMasterPrefs.Instance.AppReviewed + "\", rate-us session " + cMasterPrefs.Instance.RateUsSessionNumber + ", in session " + cMasterPrefs.Instance.SessionNumber + "; fairy " + Shown(cHudObject("RateUsFairy")));
 		}
 	}
 
