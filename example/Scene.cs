@@ -46,11 +46,7 @@ public static class Scene
 	{
 		GameObject go = Go(name, prefabs.transform);
 		foreach (System.Type part in parts)
-		{
-			Component added = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(part).Invoke(go, null);
-			if (added is Behaviour && part == typeof(PrizeFloatAway))
-				((Behaviour)added).enabled = false;
-		}
+			typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(part).Invoke(go, null);
 		return go;
 	}
 
@@ -114,6 +110,7 @@ public static class Scene
 			{
 				prizes[id][v] = Prefab("Prize" + (id + 1) + "_" + v, typeof(Rigidbody), typeof(MeshCollider), typeof(pOriginalPrizeState), typeof(PrizeFloatAway));
 				prizes[id][v].tag = "prize";
+				prizes[id][v].GetComponent<PrizeFloatAway>().enabled = false;
 			}
 		}
 		refs.prizeOne = prizes[0];

@@ -61,12 +61,6 @@ namespace UnityEngine
 			return clone;
 		}
 
-		public static Object Instantiate(Object original)
-		{
-			GameObject source = (GameObject)original;
-			return Instantiate(source, source.transform.position, source.transform.rotation);
-		}
-
 		static GameObject CloneTree(GameObject source, Dictionary<Object, Object> map)
 		{
 			GameObject clone = new GameObject(source.name);
