@@ -103,15 +103,18 @@ public class Program
 
 	static void Volley()
 	{
-		if (Flag("--jungle-karma"))
-		{
-			cTableCurrentKarmas.karmaFill[1] = 100;
-			cTableCurrentKarmas.karmaType[1] = 7;
-		}
 		AudioSource.played.Clear();
 		Handheld.vibrations = 0;
-		Console.WriteLine("tap: " + cData.GetUmbrellaForPigme() + " umbrellas at karma level " + cMasterPrefs.Instance.KarmaLevel + ", quest card 41 " + (cQuestData.IsQuestCardRevealed(41) ? "revealed" : "not revealed"));
-		cTable.StartPigmyAmbush();
+		if (Option("--event-level") != null)
+		{
+			PigmeUmbrella.ActivateEventPigmeUmbrella(Number("--event-level", 1));
+			Console.WriteLine("event: " + PigmeUmbrella.umbrellaRemaining + " umbrellas at event level " + Option("--event-level") + ", quest card 41 " + (cQuestData.IsQuestCardRevealed(41) ? "revealed" : "not revealed"));
+		}
+		else
+		{
+			Console.WriteLine("tap: " + cData.GetUmbrellaForPigme() + " umbrellas at karma level " + cMasterPrefs.Instance.KarmaLevel + ", quest card 41 " + (cQuestData.IsQuestCardRevealed(41) ? "revealed" : "not revealed"));
+			cTable.StartPigmyAmbush();
+		}
 		cHudDialogs.ShowZombieDialog();
 		Console.WriteLine("ambush " + cTable.pigmyAmbush + ", zombie dialog asked for: shown " + cHudDialogs.currentDialogId + ", held back " + cTable.quedDlgs.Count);
 		List<string> shots = VolleyShots(20f);
@@ -120,7 +123,6 @@ public class Program
 		Console.WriteLine("sounds: " + string.Join(", ", AudioSource.played.GroupBy(s => s).Select(g => g.Key + " x" + g.Count())));
 		Console.WriteLine("vibrations: " + Handheld.vibrations);
 		Console.WriteLine("ambush at the end " + cTable.pigmyAmbush + "; dialog " + cHudDialogs.currentDialogId + "; umbrellas left " + PigmeUmbrella.umbrellaRemaining + ", coins left " + PigmeUmbrella.coinsLeft);
-		Console.WriteLine("idle effect active " + PigmeUmbrella.isActivated);
 		Console.WriteLine("base lemons: left " + Shown(Scene.refs.leftLemon) + " scale " + Scene.refs.leftLemon.transform.localScale + ", right " + Shown(Scene.refs.rightLemon) + " scale " + Scene.refs.rightLemon.transform.localScale);
 	}
 
@@ -170,11 +172,15 @@ public class Program
 			MSShopManager.networkAvailable = !Flag("--no-network");
 			MSShopManager.purchasesEnabled = !Flag("--purchases-off");
 			MSShopManager.userCancels = Flag("--cancel");
-			pUIShopReferences r = Scene.shopRefs;
-			pShopTab item = r.coinsTabs.Concat(r.bucksTabs).Concat(r.potionsTabs).Concat(r.TokensTabs).Concat(r.goldBarsTabs).First(tab => tab.name == Option("--buy"));
+			eBuyButton button = Scene.buyButtons.FirstOrDefault(b => b.buyFunction == Option("--buy"));
+			if (button == null)
+			{
+				Console.WriteLine("no buy button calls " + Option("--buy"));
+				return;
+			}
 			cHudDialogs.currentDialogId = mHudDialogs.DialogId.none;
-			item.buyBtnValues.gameObject.SendMessage("OnClick");
-			Console.WriteLine("clicked " + item.name + " (sale " + item.buyBtnValues.isSale + "): store asked for " + MSShopManager.pendingPid);
+			button.gameObject.SendMessage("OnClick");
+			Console.WriteLine("clicked " + button.buyFunction + " (sale " + button.isSale + "): store asked for " + MSShopManager.pendingPid);
 			Console.WriteLine("waiter " + (cHudDialogs.isWaiterShown ? "shown" : "hidden") + ", dialog " + cHudDialogs.currentDialogId);
 			Console.WriteLine("wallet: coins " + cMasterPrefs.Instance.Coins + ", bucks " + cMasterPrefs.Instance.Dollars + ", potions " + cMasterPrefs.Instance.InstantKarmaCount + ", tokens " + cMasterPrefs.Instance.SpinTokens + ", gold bars " + cMasterPrefs.Instance.GoldBars);
 		}
@@ -271,6 +277,15 @@ public class Program
 		trigger.SendMessage("OnTriggerEnter", Scene.refs.prizeOne[0].GetComponent<MeshCollider>());
 		gSimulation.collectPortalCoins = false;
 		Console.WriteLine("aww trigger (prize, coin, coin25, potion, prize while portal coins): " + string.Join(", ", AudioSource.played));
+
+		GameObject enteringPrize = (GameObject)UnityEngine.Object.Instantiate(Scene.refs.prizeFive[0], Vector3.zero, Quaternion.identity);
+		GameObject enteringCoin = (GameObject)UnityEngine.Object.Instantiate(Scene.refs.coinSmall, Vector3.zero, Quaternion.identity);
+		enteringCoin.GetComponent<Rigidbody>().freezeRotation = true;
+		Console.WriteLine("before the defreeze trigger: prize rotation frozen " + enteringPrize.GetComponent<Rigidbody>().freezeRotation + ", coin " + enteringCoin.GetComponent<Rigidbody>().freezeRotation);
+		GameObject defreeze = GameObject.Find("PrizeDefreezeTrigger");
+		defreeze.SendMessage("OnTriggerEnter", enteringPrize.GetComponent<MeshCollider>());
+		defreeze.SendMessage("OnTriggerEnter", enteringCoin.GetComponent<MeshCollider>());
+		Console.WriteLine("after: prize rotation frozen " + enteringPrize.GetComponent<Rigidbody>().freezeRotation + ", coin " + enteringCoin.GetComponent<Rigidbody>().freezeRotation);
 
 		ShieldWallMove wall = Scene.Part<ShieldWallMove>("ShieldWall", null, 0, 0, 0);
 		wall.xSpeed = 2f;

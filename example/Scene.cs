@@ -18,6 +18,7 @@ public static class Scene
 	public static cQuestCardBuilder questCard;
 	public static cQuestScroller questMap;
 	public static List<cQuestCardLocked> questLocks = new List<cQuestCardLocked>();
+	public static List<eBuyButton> buyButtons = new List<eBuyButton>();
 	public static GameObject tapHere;
 
 	public static readonly string[][] shopTabs =
@@ -111,6 +112,7 @@ public static class Scene
 				prizes[id][v] = Prefab("Prize" + (id + 1) + "_" + v, typeof(Rigidbody), typeof(MeshCollider), typeof(pOriginalPrizeState), typeof(PrizeFloatAway));
 				prizes[id][v].tag = "prize";
 				prizes[id][v].GetComponent<PrizeFloatAway>().enabled = false;
+				prizes[id][v].GetComponent<Rigidbody>().freezeRotation = true;
 			}
 		}
 		refs.prizeOne = prizes[0];
@@ -132,6 +134,7 @@ public static class Scene
 		zombies.pfx_zombie_grab = Prefab("ZombieGrab");
 		zombies.zombieWarning = Go("ZombieWarning", table.transform);
 		Part<ePrizeAww>("PrizeAwwTrigger", table.transform, 0, 0, 5);
+		Part<eRotationDefreeze>("PrizeDefreezeTrigger", table.transform, 0, 0, 3);
 		tapHere = Go("TapHere", table.transform);
 		tapHere.SetActive(false);
 		tapHere.AddComponent<Renderer>();
@@ -171,6 +174,7 @@ public static class Scene
 		shopKit.SetActive(false);
 		shopRefs = Part<pUIShopReferences>("UIShopReferences", shopKit.transform);
 		Transform t = shopRefs.transform;
+		buyButtons.Clear();
 		pShopTab[][] tabs = new pShopTab[5][];
 		shopRefs.tabTitles = new GameObject[5];
 		for (int tab = 0; tab < 5; tab++)
@@ -187,8 +191,7 @@ public static class Scene
 				shopTab.percentageExtraLabel = Part<UILabel>("Extra", shopTab.transform);
 				shopTab.cutPrice = Go("CutPrice", shopTab.transform);
 				shopTab.saleBanner = Go("SaleBanner", shopTab.transform);
-				shopTab.buyBtnValues = Part<eBuyButton>("BuyButton", shopTab.transform);
-				shopTab.buyBtnValues.buyFunction = item[2];
+				shopTab.buyBtnValues = BuyButton(shopTab.transform, item[2]);
 				tabs[tab][i] = shopTab;
 			}
 		}
@@ -218,6 +221,7 @@ public static class Scene
 		shopRefs.iBundleItemLbl3 = Part<UILabel>("Lbl3", shopRefs.iBundle.transform);
 		shopRefs.iBundleItemImg2 = Part<UISprite>("Img2", shopRefs.iBundle.transform);
 		shopRefs.iBundleItemImg3 = Part<UISprite>("Img3", shopRefs.iBundle.transform);
+		BuyButton(shopRefs.iBundle.transform, "BuyIBundle");
 		shopRefs.eBundle = Go("EBundle", t);
 		shopRefs.eBundle.SetActive(false);
 		shopRefs.eBundleItemLblCoins = Part<UILabel>("LblCoins", shopRefs.eBundle.transform);
@@ -225,9 +229,18 @@ public static class Scene
 		shopRefs.eBundleItemLblPotions = Part<UILabel>("LblPotions", shopRefs.eBundle.transform);
 		shopRefs.eBundleItemLblTokens = Part<UILabel>("LblTokens", shopRefs.eBundle.transform);
 		shopRefs.eBundleItemLblPrice = Part<UILabel>("LblPrice", shopRefs.eBundle.transform);
+		BuyButton(shopRefs.eBundle.transform, "BuyEBundle");
 		shopRefs.offerWallUI = Go("OfferWall", t);
 		shopRefs.offerWallUI.SetActive(false);
 		shopRefs.freeShopDefaultBanner = Go("FreeShopDefaultBanner", t);
+	}
+
+	static eBuyButton BuyButton(Transform parent, string buyFunction)
+	{
+		eBuyButton button = Part<eBuyButton>("BuyButton", parent);
+		button.buyFunction = buyFunction;
+		buyButtons.Add(button);
+		return button;
 	}
 
 	// A fresh card dialog in place of the one before, as each dialog opens anew.

@@ -8,6 +8,7 @@ public class eRotationDefreeze : MonoBehaviour {
         try
         {
         if (other.gameObject.tag == "prize") {
+            other.gameObject.GetComponent<Rigidbody>().freezeRotation = false;
         }
         }
         catch(System.Exception E)

@@ -6,6 +6,7 @@ namespace UnityEngine
 	{
 		public bool useGravity;
 		public bool isKinematic;
+		public bool freezeRotation;
 		public Vector3 velocity;
 	}
 }

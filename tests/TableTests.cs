@@ -90,6 +90,22 @@ public class TableTests
 		Assert.Equal(aww, AudioSource.played.Contains("aww"));
 	}
 
+	[Fact]
+	public void TheDefreezeTriggerUnfreezesAPrizesRotationAndLeavesACoinsAlone()
+	{
+		Play.NewGame();
+		GameObject prize = Spawn(Scene.refs.prizeOne[0]);
+		GameObject coin = Spawn(Scene.refs.coinSmall);
+		coin.GetComponent<Rigidbody>().freezeRotation = true;
+		GameObject trigger = GameObject.Find("PrizeDefreezeTrigger");
+
+		trigger.SendMessage("OnTriggerEnter", prize.GetComponent<MeshCollider>());
+		trigger.SendMessage("OnTriggerEnter", coin.GetComponent<MeshCollider>());
+
+		Assert.False(prize.GetComponent<Rigidbody>().freezeRotation);
+		Assert.True(coin.GetComponent<Rigidbody>().freezeRotation);
+	}
+
 	[Theory]
 	[InlineData(2f, 1f)]
 	[InlineData(-2f, -1f)]
