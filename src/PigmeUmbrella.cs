@@ -24,6 +24,8 @@ public class PigmeUmbrella : MonoBehaviour
     static float rightRecoilStamp				    = 0.0f;
     static Vector3 leftOriginalPos					    = Vector3.zero;
     static Vector3 rightOriginalPos					    = Vector3.zero;
+    static Vector3 leftCannonOriginalPos				    = Vector3.zero;
+    static Vector3 rightCannonOriginalPos				    = Vector3.zero;
     static bool leftRecoiled					    = false;
     static bool rightRecoiled					    = false;	
 
@@ -45,6 +47,7 @@ public class PigmeUmbrella : MonoBehaviour
     static bool leftBaseLemonShot						= false;
     static bool rightBaseLemonShot					= false;
     static bool isRightUmbrellahActivated				= false;
+    static bool isLeftUmbrellahActivated				= false;
     
     static Vector3 spawnFirstTime				=Vector3.zero;
     static Vector3 leftRecoilPos					=new Vector3(12.92909f,-5.866361f,-11.61481f);
@@ -70,6 +73,8 @@ public class PigmeUmbrella : MonoBehaviour
         refs = GameObject.Find("InactiveReferences").GetComponent<pInactiveReferences>();
         leftOriginalPos = refs.pigmyMeshLeft.transform.localPosition;
         rightOriginalPos = refs.pigmyMeshRight.transform.localPosition;
+        leftCannonOriginalPos = refs.cannonLeftMesh.transform.localPosition;
+        rightCannonOriginalPos = refs.cannonRightMesh.transform.localPosition;
         leftDummyBalls = refs.leftDummyBalls;
         rightDummyBalls = refs.rightDummyBalls;
     }
@@ -84,6 +89,8 @@ public class PigmeUmbrella : MonoBehaviour
 		refs = GameObject.Find("InactiveReferences").GetComponent<pInactiveReferences>();
 		leftOriginalPos = refs.pigmyMeshLeft.transform.localPosition;
 		rightOriginalPos = refs.pigmyMeshRight.transform.localPosition;
+		leftCannonOriginalPos = refs.cannonLeftMesh.transform.localPosition;
+		rightCannonOriginalPos = refs.cannonRightMesh.transform.localPosition;
 		leftDummyBalls = refs.leftDummyBalls;
 		rightDummyBalls = refs.rightDummyBalls;
 	}
@@ -97,11 +104,13 @@ public class PigmeUmbrella : MonoBehaviour
         {
             leftRecoiled = false;
             refs.pigmyMeshLeft.transform.localPosition = leftOriginalPos;
+            refs.cannonLeftMesh.transform.localPosition = leftCannonOriginalPos;
         }
         if (rightRecoiled && (Time.time - rightRecoilStamp) > recoilDelay)
         {
             rightRecoiled = false;
             refs.pigmyMeshRight.transform.localPosition = rightOriginalPos;
+            refs.cannonRightMesh.transform.localPosition = rightCannonOriginalPos;
         }
 
         if (umbrellaRemaining>0 && (Time.time - fireStamp) > fireDelay)
@@ -148,7 +157,8 @@ public class PigmeUmbrella : MonoBehaviour
     /// <summary>
     /// The first shot on a side launches the scene's base lemon itself and swaps a hidden copy into
     /// refs; later shots spawn a fresh umbrella that scales up over 1.2 s, so they wait 1 s before
-    /// launch.
+    /// launch. An umbrella that ActivatePigmeUmbrella spawned is launched at once by the next shot
+    /// on its side.
     /// </summary>
     public void Fire()
     {
@@ -165,7 +175,11 @@ public class PigmeUmbrella : MonoBehaviour
         if (!shootLeft)
         {
             NGUITools.SetActive(rightDummyBalls[rightBallColorId], false);	
-            if (rightBaseLemonShot == false)
+            if (isRightUmbrellahActivated && umbrellaRight != null)
+            {
+                delay = 0.0f;
+            }
+            else if (rightBaseLemonShot == false)
             {
                 refs.rightLemon.GetComponent<eRotateArroundYAxis>().enabled = false;
                 // The clone takes over refs.xLemon, so the lemon being fired can fly and later be
@@ -189,13 +203,18 @@ public class PigmeUmbrella : MonoBehaviour
 				iTween.ScaleTo(umbrellaRight,iTween.Hash("scale",new Vector3(0.8f,0.8f,0.8f),"time",1.2f,"easeType",iTween.EaseType.easeInOutElastic));
                 delay = 1.0f;
             }
+            isRightUmbrellahActivated = false;
             StartCoroutine(ShootRight(delay));
         }
         else
         {
             NGUITools.SetActive(leftDummyBalls[leftBallColorId], false);	
             selectColorAndActivateMovingBall(leftDummyBalls[leftBallColorId]);
-            if (leftBaseLemonShot == false )
+            if (isLeftUmbrellahActivated && umbrellaLeft != null)
+            {
+                delay = 0.0f;
+            }
+            else if (leftBaseLemonShot == false )
             {
                 refs.leftLemon.GetComponent<eRotateArroundYAxis>().enabled = false;
                 GameObject exLemon = (GameObject)Instantiate(refs.leftLemon, refs.leftLemon.transform.position, refs.leftLemon.transform.rotation);
@@ -219,6 +238,7 @@ public class PigmeUmbrella : MonoBehaviour
                 delay = 1.0f;
 				fireDelay = 1.2f;
             }            
+            isLeftUmbrellahActivated = false;
             StartCoroutine(ShootLeft(delay));
         }
     }
@@ -229,13 +249,14 @@ public class PigmeUmbrella : MonoBehaviour
     /// </summary>
     public IEnumerator ShootLeft(float delay)
     {
+        GameObject umbrella = umbrellaLeft;
         yield return new WaitForSeconds(delay);
-        umbrellaLeft.GetComponent<Rigidbody>().useGravity = true;
-        umbrellaLeft.GetComponent<Rigidbody>().velocity = velocity;        
+        umbrella.GetComponent<Rigidbody>().useGravity = true;
+        umbrella.GetComponent<Rigidbody>().velocity = velocity;        
         refs.pigmyMeshLeft.transform.localPosition = new Vector3(leftOriginalPos.x + 1.4f, leftOriginalPos.y, leftOriginalPos.z-3.0f);
   		leftRecoilStamp = Time.time;
         leftRecoiled = true;
-        DestroyBall(umbrellaLeft);
+        DestroyBall(umbrella);
         if (umbrellaRemaining > 0)
         {
             if (!isRightUmbrellahActivated)
@@ -253,7 +274,6 @@ public class PigmeUmbrella : MonoBehaviour
                 // The first right shot after ActivatePigmeUmbrella aims from spawnFirstTime and
                 // keeps the targetPoint already set, instead of drawing a new target.
                 shootLeft = false;
-                isRightUmbrellahActivated = false;
                 velocity = (targetPoint - spawnFirstTime).normalized * ballSpeed;
                 rightRecoilStamp = Time.time;
                 rightRecoiled = true;
@@ -276,11 +296,12 @@ public class PigmeUmbrella : MonoBehaviour
 
     public IEnumerator ShootRight(float delay)
     {
+        GameObject umbrella = umbrellaRight;
         yield return new WaitForSeconds(delay);
-        umbrellaRight.GetComponent<Rigidbody>().useGravity = true;
-        umbrellaRight.GetComponent<Rigidbody>().velocity = velocity;        
+        umbrella.GetComponent<Rigidbody>().useGravity = true;
+        umbrella.GetComponent<Rigidbody>().velocity = velocity;        
         refs.pigmyMeshRight.transform.localPosition = new Vector3(rightOriginalPos.x - 1.4f, rightOriginalPos.y, rightOriginalPos.z-3.0f);
-        DestroyBall(umbrellaRight);
+        DestroyBall(umbrella);
     	rightRecoilStamp = Time.time;
         rightRecoiled = true;
 		
@@ -398,7 +419,8 @@ public class PigmeUmbrella : MonoBehaviour
 
     /// <summary>
     /// Does nothing unless a launch is on and one side has no umbrella. After 2.5 s it spawns both
-    /// umbrellas, and isRightUmbrellahActivated marks that the right one already exists.
+    /// umbrellas, and isLeftUmbrellahActivated and isRightUmbrellahActivated mark that they already
+    /// exist.
     /// </summary>
     public static IEnumerator ActivatePigmeUmbrella()
     {
@@ -424,6 +446,7 @@ public class PigmeUmbrella : MonoBehaviour
 				
 			umbrellaLeft 					= (GameObject)Instantiate(refs.umbrellas[leftBallColorId], spawnPoint, Quaternion.Euler(-10.0f, 0.0f, 0.0f));
 			velocity					= (targetPoint - spawnPoint).normalized * ballSpeed;
+			isLeftUmbrellahActivated			= true;
 			isRightUmbrellahActivated			= true;
             spawnFirstTime	    = refs.umbrellaRightSource.transform.position;
 			umbrellaRight					= (GameObject)Instantiate(refs.umbrellas[rightBallColorId], spawnFirstTime, Quaternion.Euler(-10.0f, 0.0f, 0.0f));

@@ -17,6 +17,12 @@ public class ZombieHelper : MonoBehaviour
 	
 	List<GameObject> zombieCoins;
 	
+	// Disabling or destroying the helper stops a running batch before it clears busy.
+	void OnDisable()
+	{
+		busy = false;
+	}
+	
 	/// <summary>
 	/// Does nothing while a previous batch is still running. The sound and grab effect play even
 	/// when the list is empty.

@@ -325,8 +325,7 @@ public class cQuestCardBuilder : MonoBehaviour {
 	void WaitAndAdd()
 	{
 		RewardGroup.SetActive(true);
-		// Shows the previous card (ids are one-based, the list index is id minus one), i.e. the
-		// one just claimed.
+		// Shows the previous card (the list is keyed by id), i.e. the one just claimed.
 		mQuestCard  questCard = gEconomy.questCardsList[cMasterPrefs.Instance.CurrentQuestCard-1];
 
 		// For the first cards the plain item reward is shown regardless of the tutorial text rules
@@ -485,7 +484,7 @@ public class cQuestCardBuilder : MonoBehaviour {
 		} 
 		else if (powerUpId == 2) 
 		{
-			powerpLbl.text = "Start your quest for SODA WIND";
+			powerpLbl.text = "Start your quest for SODA WALLS";
 		} 
 		else if (powerUpId == 3) 
 		{

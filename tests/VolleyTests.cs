@@ -62,6 +62,19 @@ public class VolleyTests
 	}
 
 	[Fact]
+	public void UmbrellasSpawnedByAnActivationDuringAVolleyAreFiredAndLeaveNoneBehind()
+	{
+		Play.NewGame(p => p.KarmaLevel = 2);
+		cTable.StartPigmyAmbush();
+
+		PigmeUmbrella.ActivateEventPigmeUmbrella(5);
+		List<string> shots = Program.VolleyShots(20f);
+
+		Assert.Equal(7, shots.Count);
+		Assert.Equal(0, UmbrellasLeftOnTable());
+	}
+
+	[Fact]
 	public void DeactivatingTakesTheUmbrellaAwayAndClearsTheFlags()
 	{
 		Play.NewGame();
