@@ -120,16 +120,16 @@ public class PigmeUmbrella : MonoBehaviour
         // A coin only fires while the card is revealed and the fire delay has passed; otherwise
         // the ambush flag is cleared once umbrellas run out, or once umbrellas and coins are both
         // at zero.
-        if(coinsLeft>0 && (Time.time - fireStamp) > fireDelay && cQuestData.IsQuestCardRevealed(41))
+        if(coinsLeft>0 && (Time.time - fireStamp) > fireDelay && cQuestData.IsQuestCardRevealed(gConstants.kSuperCannonTier))
         {
 			FireCoins();	
         }        else
-        if( !cQuestData.IsQuestCardRevealed(41)  && umbrellaRemaining == 0   )
+        if( !cQuestData.IsQuestCardRevealed(gConstants.kSuperCannonTier)  && umbrellaRemaining == 0   )
         {
         	cTable.pigmyAmbush = false;
         }
         else
-        if(cQuestData.IsQuestCardRevealed(41) && coinsLeft ==0 && umbrellaRemaining == 0 && cTable.pigmyAmbush )
+        if(cQuestData.IsQuestCardRevealed(gConstants.kSuperCannonTier) && coinsLeft ==0 && umbrellaRemaining == 0 && cTable.pigmyAmbush )
         {
 			cTable.pigmyAmbush = false;
         }
@@ -147,8 +147,8 @@ public class PigmeUmbrella : MonoBehaviour
     /// </summary>
     public void PigmyKarmaEnded()
     {
-	   float karmaFillLevel = Mathf.Min(100.0f, cTableCurrentKarmas.GetKarmaFillForTable(1));
-       if (cTable.IsJungleTable() && karmaFillLevel >= gEconomy.generalSettings.minKarma && cTableCurrentKarmas.GetKarmaTypeForTable(1) == 7)
+	   float karmaFillLevel = Mathf.Min(100.0f, cTableCurrentKarmas.GetKarmaFillForTable(gConstants.TableIdJungle));
+       if (cTable.IsJungleTable() && karmaFillLevel >= gEconomy.generalSettings.minKarma && cTableCurrentKarmas.GetKarmaTypeForTable(gConstants.TableIdJungle) == gConstants.kPowerUpCanon)
        		ActivePigme();
 
        cTable.OpenQuedDlgs();
@@ -398,7 +398,7 @@ public class PigmeUmbrella : MonoBehaviour
     	isActivated					= false;
         islaunched					= true;
         umbrellaRemaining 					= cData.GetUmbrellaForPigme();
-        if( cQuestData.IsQuestCardRevealed(41))
+        if( cQuestData.IsQuestCardRevealed(gConstants.kSuperCannonTier))
             coinsLeft = umbrellaRemaining;
 
         isActivated					= true;
@@ -502,7 +502,7 @@ public class PigmeUmbrella : MonoBehaviour
     {
         refs.StartCoroutine(ActivatePigmeUmbrella());
 		// Key into upgradesKarma, e.g. level 3 → "7_3".
-		string	umbrellaName = 7 + "_" + level;
+		string	umbrellaName = gConstants.kPowerUpCanon + "_" + level;
         umbrellaRemaining = (int)gEconomy.upgradesKarma[umbrellaName].value1;
 		isActivated = true;
         UpdateBallColor(true);

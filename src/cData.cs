@@ -34,6 +34,6 @@ public static class cData
 	/// </summary>
 	public static int GetUmbrellaForPigme()
 	{
-		return (int)gEconomy.upgradesKarma[7 + "_" + cMasterPrefs.Instance.KarmaLevel].value1;
+		return (int)gEconomy.upgradesKarma[gConstants.kPowerUpCanon + "_" + cMasterPrefs.Instance.KarmaLevel].value1;
 	}
 }

@@ -212,7 +212,7 @@ public class cQuestCardBuilder : MonoBehaviour {
 		if(powerUpId==1)
 		{
 			powerpLbl.text = "It will fire cannon on your table to bank maximum coins.";
-			if(cMasterPrefs.Instance.CurrentQuestCard>=11)
+			if(cMasterPrefs.Instance.CurrentQuestCard>=gConstants.kCanonTier)
 			{
 				powerpLbl.text = "Congratulations! \n\tNow you can bank more coins by using the Lemon Attack which shoots lemons on your table. ";
 			}
@@ -220,7 +220,7 @@ public class cQuestCardBuilder : MonoBehaviour {
 		else if(powerUpId==2)
 		{
 			powerpLbl.text = "Mega Dozer makes your dozer reach out farther on your table. ";
-			if(cMasterPrefs.Instance.CurrentQuestCard>=21)
+			if(cMasterPrefs.Instance.CurrentQuestCard>=gConstants.kDozerTier)
 			{
 				powerpLbl.text = "CONGRATULATIONS! \n\tNow you can make your dozer move to a farther distance.";
 			}
@@ -228,7 +228,7 @@ public class cQuestCardBuilder : MonoBehaviour {
 		else if(powerUpId==3)
 		{
 			powerpLbl.text = "It gets the Fences along the sides of your table shielding coins falling off from the sides. ";
-			if(cMasterPrefs.Instance.CurrentQuestCard>=31)
+			if(cMasterPrefs.Instance.CurrentQuestCard>=gConstants.kWallsTier)
 			{
 				powerpLbl.text = "Congratulations! \n\tNow you can use a Soda Wall to save your coins from falling off the sides of the table.";
 			}
@@ -236,7 +236,7 @@ public class cQuestCardBuilder : MonoBehaviour {
 		else if(powerUpId==4)
 		{
 			powerpLbl.text = "It makes cannon fired on your table and coins rain on your table. ";
-			if(cMasterPrefs.Instance.CurrentQuestCard>=41)
+			if(cMasterPrefs.Instance.CurrentQuestCard>=gConstants.kSuperCannonTier)
 			{
 				powerpLbl.text = "Congratulations! \n\tNow you can unleash Lemon attack with throwing balls on your table alongside a throw of coins.";
 			}
@@ -244,7 +244,7 @@ public class cQuestCardBuilder : MonoBehaviour {
 		else if(powerUpId==5)
 		{
 			powerpLbl.text = "Your Dozer can reach out farther with ability to activate a portal on the sides.";
-			if(cMasterPrefs.Instance.CurrentQuestCard>=51)
+			if(cMasterPrefs.Instance.CurrentQuestCard>=gConstants.kSuperMegaDozerTier)
 			{
 				powerpLbl.text = "CONGRATULATIONS! \n\tNow you can make the dozer reach out farther on your table and activate a portal along the sides.";
 			}
@@ -252,7 +252,7 @@ public class cQuestCardBuilder : MonoBehaviour {
 		else if(powerUpId==6)
 		{
 			powerpLbl.text = "It summons a Fence along sides of the table and makes the table move faster.";
-			if(cMasterPrefs.Instance.CurrentQuestCard>=61)
+			if(cMasterPrefs.Instance.CurrentQuestCard>=gConstants.kSuperWallsTier)
 			{
 				powerpLbl.text = "Congratulations! Now you can make the dozer reach out farther on your table and activate Soda Walls along the sides.";
 			}
@@ -260,7 +260,7 @@ public class cQuestCardBuilder : MonoBehaviour {
 		else if(powerUpId==7)
 		{
 			powerpLbl.text = "It summons swirling tornado on your table.";
-			if(cMasterPrefs.Instance.CurrentQuestCard>=71)
+			if(cMasterPrefs.Instance.CurrentQuestCard>=gConstants.kStormTier)
 			{
 				powerpLbl.text = "Congratulations! Now you can summon a whirling Fruit Wind to bank more coins. ";
 			}

@@ -363,9 +363,9 @@ public static class cShop{
 		
 		switch(cMasterPrefs.Instance.TableId)
 		{
-			case 0:
+			case gConstants.TableIdOcean:
 				return;
-			case 1:
+			case gConstants.TableIdJungle:
 				title				= "j_main_title_all_four_tabs_bg";
 				backButtonTitle		= "back_button_jungle";
 				break;
@@ -657,7 +657,7 @@ public static class cShop{
 	private static void PurchaseCompletIBundle()
 	{
 		int ibundleCoins = 150;
-		cData.AddCoins(150);
+		cData.AddCoins(gConstants.kBundleCoins);
 		
 		for(int i=0; i<2; i++)
 		{

@@ -14,43 +14,43 @@ public class mMultiSpawnPrize
 		foreach (int thisId in prizeIds)
 		{
 			int variation = UnityEngine.Random.Range(0,3);
-			if (thisId == 1)
+			if (thisId == gConstants.kPrize1)
 			{
 				prizePrefabs.Add(prefabs.prizeOne[variation]);
 			}
-			else if (thisId == 2)
+			else if (thisId == gConstants.kPrize2)
 			{
 				prizePrefabs.Add(prefabs.prizeTwo[variation]);
 			}
-			else if (thisId == 3)
+			else if (thisId == gConstants.kPrize3)
 			{
 				prizePrefabs.Add(prefabs.prizeThree[variation]);
 			}
-			else if (thisId == 4)
+			else if (thisId == gConstants.kPrize4)
 			{
 				prizePrefabs.Add(prefabs.prizeFour[variation]);
 			}
-			else if (thisId == 5)
+			else if (thisId == gConstants.kPrize5)
 			{
 				prizePrefabs.Add(prefabs.prizeFive[variation]);
 			}
-			else if (thisId == 6)
+			else if (thisId == gConstants.kPrize6)
 			{
 				prizePrefabs.Add(prefabs.prizeSix[variation]);
 			}
-			else if (thisId == 7)
+			else if (thisId == gConstants.kPrize7)
 			{
 				prizePrefabs.Add(prefabs.prizeSeven[variation]);
 			}
-			else if (thisId == 8)
+			else if (thisId == gConstants.kPrize8)
 			{
 				prizePrefabs.Add(prefabs.prizeEight[variation]);
 			}
-			else if (thisId == 9)
+			else if (thisId == gConstants.kPrize9)
 			{
 				prizePrefabs.Add(prefabs.prizeNine[variation]);
 			}
-			else if (thisId == 10)
+			else if (thisId == gConstants.kPrize10)
 			{
 				prizePrefabs.Add(prefabs.prizeTen[variation]);
 			}

@@ -14,39 +14,39 @@ public class mMultiSpawnSpecial
 		{
 			return prefabs.coinSmall;
 		}
-		else if (id == 1)
+		else if (id == gConstants.kChipTypeBonus)
 		{
 			return prefabs.coinTypeBonus;
 		}
-		else if (id == 2)
+		else if (id == gConstants.kChipTypeXP)
 		{
 			return prefabs.coinTypeXP;
 		}
-		else if (id == 3)
+		else if (id == gConstants.kChipTypeMagnet)
 		{
 			return prefabs.coinTypeMagnet;
 		}
-		else if (id == 4)
+		else if (id == gConstants.kChipTypeKarma)
 		{
 			return prefabs.coinTypeKarma;
 		}
-		else if (id == 5)
+		else if (id == gConstants.kChipTypeBlitz)
 		{
 			return prefabs.coinTypeBlitz;
 		}
-		else if (id == 6)
+		else if (id == gConstants.kChipTypeComet)
 		{
 			return prefabs.coinTypeComet;
 		}
-		else if (id == 7)
+		else if (id == gConstants.kChipTypeSidePortal)
 		{
 			return prefabs.coinTypeSidePortal;
 		}
-		else if (id == 8)
+		else if (id == gConstants.kChipTypePrize)
 		{
 			return prefabs.coinTypePrize;
 		}
-		else if (id == 9)
+		else if (id == gConstants.kChipTypePremium)
 		{
 			return prefabs.coinTypePremium;
 		}
