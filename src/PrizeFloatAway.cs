@@ -9,9 +9,7 @@ public class PrizeFloatAway : MonoBehaviour
     {
         // Objects tagged EventPrefab keep their physics; all others are made kinematic and lose
         // their collider so they can float freely.
-        if (gameObject.tag == "EventPrefab")
-        	;
-        else
+        if (gameObject.tag != "EventPrefab")
         {
             GetComponent<Rigidbody>().isKinematic = true;
             GetComponent<MeshCollider>().enabled = false;

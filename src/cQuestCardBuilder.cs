@@ -417,7 +417,7 @@ public class cQuestCardBuilder : MonoBehaviour {
 		
 		// Position within the ten-card block fills the bar, e.g. card 23 gives 0.2 and card 30
 		// gives 0.9, never a full bar.
-		float progressBar = ((float)currentQuestCardId - 1f) / 10f;
+		float progressBar = (currentQuestCardId - 1f) / 10f;
 		ProgressFillBarSprite.fillAmount = progressBar;
 	}
 
@@ -467,12 +467,6 @@ public class cQuestCardBuilder : MonoBehaviour {
 	{
 		// E.g. current card 21 gives powerUpId 2.
 		int powerUpId = (currentQuest - 1) / 10;
-		int diamondId = currentQuest % 10;
-		
-		if (diamondId == 0) 
-		{			
-			diamondId = 10;
-		}
 		
 		if (powerUpId == 0) 
 		{
