@@ -656,7 +656,7 @@ public static class cShop{
 	
 	private static void PurchaseCompletIBundle()
 	{
-		int ibundleCoins = 150;
+		int ibundleCoins = gConstants.kBundleCoins;
 		cData.AddCoins(gConstants.kBundleCoins);
 		
 		for(int i=0; i<2; i++)
